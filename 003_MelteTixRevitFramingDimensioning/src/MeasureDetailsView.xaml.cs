@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace MelteTix.Revit.FramingDimensioning.UI.Views;
+
+public partial class MeasureDetailsView : UserControl
+{
+    public MeasureDetailsView()
+    {
+        // Elements named in the markup stay null until this call has run.
+        InitializeComponent();
+    }
+}
