@@ -1,4 +1,3 @@
-using MelteTix.Common;
 using System.Collections.Generic;
 
 namespace MelteTix.Revit.Extentions.VB

@@ -1,4 +1,3 @@
-using MelteTix.ElementExtentions;
 using MelteTix.ElementUtils;
 using Autodesk.Revit.DB;
 
