@@ -64,4 +64,15 @@ namespace Autodesk.Revit.DB
     {
         public AssemblyInstance(Document document) : base(document) { }
     }
+
+    public enum StorageType
+    {
+        None = 0,
+        Integer = 1,
+    }
+
+    public class FamilySymbol : Element
+    {
+        public FamilySymbol(Document document) : base(document) { }
+    }
 }
