@@ -5,6 +5,15 @@ namespace Autodesk.Revit.DB
     {
         internal readonly List<Element> Elements = new();
 
+        public Document()
+        {
+            Create = new Creation.Document(this);
+        }
+
+        public Creation.Document Create { get; }
+
+        public Element GetElement(ElementId id) => Elements.FirstOrDefault(e => e.Id.Equals(id));
+
         internal ElementId Register(Element element)
         {
             Elements.Add(element);

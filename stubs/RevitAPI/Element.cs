@@ -36,6 +36,7 @@ namespace Autodesk.Revit.DB
         public Document Document { get; }
         public ElementId Id { get; }
         public string UniqueId { get; }
+        public Location Location { get; set; }
 
         public Parameter get_Parameter(BuiltInParameter parameterId) =>
             Parameters.TryGetValue(parameterId, out var parameter) ? parameter : null;

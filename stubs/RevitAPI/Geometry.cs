@@ -16,6 +16,8 @@ namespace Autodesk.Revit.DB
             Z = z;
         }
 
+        public static XYZ Zero { get; } = new(0, 0, 0);
+
         public double X { get; }
         public double Y { get; }
         public double Z { get; }
@@ -31,6 +33,11 @@ namespace Autodesk.Revit.DB
         public double DistanceTo(XYZ other) => (this - other).GetLength();
         public double DotProduct(XYZ other) => X * other.X + Y * other.Y + Z * other.Z;
         public bool IsAlmostEqualTo(XYZ other) => DistanceTo(other) <= Tolerance;
+        public bool IsZeroLength() => GetLength() <= Tolerance;
+        public XYZ Normalize() => IsZeroLength() ? Zero : this / GetLength();
+
+        public XYZ CrossProduct(XYZ other) =>
+            new(Y * other.Z - Z * other.Y, Z * other.X - X * other.Z, X * other.Y - Y * other.X);
 
         public override string ToString() =>
             string.Format(CultureInfo.InvariantCulture, "({0:F9}, {1:F9}, {2:F9})", X, Y, Z);
@@ -46,11 +53,18 @@ namespace Autodesk.Revit.DB
         }
 
         public XYZ GetEndPoint(int index) => _endPoints[index];
+
+        /// <summary>A reference to the curve's start (0) or end (1) point.</summary>
+        public Reference GetEndPointReference(int index) => new(_endPoints[index]);
+
+        public double Length => _endPoints[0].DistanceTo(_endPoints[1]);
     }
 
     public class Line : Curve
     {
         private Line(XYZ start, XYZ end) : base(start, end) { }
+
+        public XYZ Direction => (GetEndPoint(1) - GetEndPoint(0)).Normalize();
 
         public static Line CreateBound(XYZ start, XYZ end)
         {

@@ -1,0 +1,10 @@
+namespace MelteTix.Common.ValueProviders.Interfaces
+{
+    /// <summary>
+    /// Gives a value.
+    /// </summary>
+    public interface IValueProvider<T>
+    {
+        T Provide();
+    }
+}
