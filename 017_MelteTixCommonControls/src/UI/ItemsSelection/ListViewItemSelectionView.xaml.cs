@@ -1,4 +1,3 @@
-using MelteTix.CommonControls.Commands;
 using System.Windows.Controls;
 
 namespace MelteTix.CommonControls.UI.ItemsSelection

@@ -1,0 +1,11 @@
+using Ac.WpfControls;
+
+namespace MelteTix.Wpf.Styles
+{
+	/// <summary>
+	/// The dark theme's resources.
+	/// </summary>
+	public class DarkTheme : IThemeResources
+	{
+	}
+}

@@ -1,0 +1,8 @@
+namespace Ac.WpfControls
+{
+    public enum ThemeType
+    {
+        Light,
+        Dark,
+    }
+}

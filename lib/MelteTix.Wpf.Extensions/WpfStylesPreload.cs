@@ -1,0 +1,9 @@
+namespace MelteTix.Wpf.Extensions
+{
+    /// <summary>
+    /// Constructed by the preloader so that this assembly is loaded before the first view needs it.
+    /// </summary>
+    public class WpfStylesPreload
+    {
+    }
+}
