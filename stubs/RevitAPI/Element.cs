@@ -37,19 +37,32 @@ namespace Autodesk.Revit.DB
         public ElementId Id { get; }
         public string UniqueId { get; }
         public Location Location { get; set; }
+        public string Name { get; set; }
+
+        internal readonly Dictionary<string, Parameter> NamedParameters = new();
 
         public Parameter get_Parameter(BuiltInParameter parameterId) =>
             Parameters.TryGetValue(parameterId, out var parameter) ? parameter : null;
+
+        public Parameter LookupParameter(string name) =>
+            NamedParameters.TryGetValue(name, out var parameter) ? parameter : null;
     }
 
     public class Parameter
     {
         private string _value;
+        private double _doubleValue;
 
         /// <summary>Adds the built-in parameter to the element.</summary>
         public Parameter(Element owner, BuiltInParameter definition)
         {
             owner.Parameters[definition] = this;
+        }
+
+        /// <summary>Adds the named (family or shared) parameter to the element.</summary>
+        public Parameter(Element owner, string name)
+        {
+            owner.NamedParameters[name] = this;
         }
 
         public bool Set(string value)
@@ -58,7 +71,14 @@ namespace Autodesk.Revit.DB
             return true;
         }
 
+        public bool Set(double value)
+        {
+            _doubleValue = value;
+            return true;
+        }
+
         public string AsString() => _value;
+        public double AsDouble() => _doubleValue;
     }
 
     public class AssemblyInstance : Element
@@ -75,5 +95,7 @@ namespace Autodesk.Revit.DB
     public class FamilySymbol : Element
     {
         public FamilySymbol(Document document) : base(document) { }
+
+        public string FamilyName { get; set; }
     }
 }

@@ -43,6 +43,20 @@ namespace Autodesk.Revit.DB
             string.Format(CultureInfo.InvariantCulture, "({0:F9}, {1:F9}, {2:F9})", X, Y, Z);
     }
 
+    public class Plane
+    {
+        private Plane(XYZ normal, XYZ origin)
+        {
+            Normal = normal.Normalize();
+            Origin = origin;
+        }
+
+        public XYZ Normal { get; }
+        public XYZ Origin { get; }
+
+        public static Plane CreateByNormalAndOrigin(XYZ normal, XYZ origin) => new(normal, origin);
+    }
+
     public abstract class Curve
     {
         private readonly XYZ[] _endPoints;

@@ -13,7 +13,6 @@ using Xunit;
 
 namespace MelteTix.Tests
 {
-    [Collection("Localization")]
     public class LocalizationTests
     {
         private class TestDialog : Form

@@ -7,7 +7,6 @@ using Xunit;
 
 namespace MelteTix.Tests
 {
-    [Collection("Localization")]
     public class WpfFoundationTests
     {
         public class Rule

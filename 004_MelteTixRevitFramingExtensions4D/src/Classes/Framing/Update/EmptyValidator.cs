@@ -1,5 +1,3 @@
-using MelteTix.BimCore.Extensions;
-using MelteTix.CollectionExtensions;
 using MelteTix.Geometry.Extensions;
 using Autodesk.Revit.DB;
 

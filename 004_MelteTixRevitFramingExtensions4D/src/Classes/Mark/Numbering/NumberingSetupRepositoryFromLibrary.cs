@@ -1,4 +1,3 @@
-using MelteTix.Repository.Model;
 using System.IO;
 using System.Security.Policy;
 

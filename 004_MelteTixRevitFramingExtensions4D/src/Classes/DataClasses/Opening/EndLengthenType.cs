@@ -1,0 +1,8 @@
+namespace MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.Opening
+{
+    public enum EndLengthenType
+    {
+        AutoCalculatedFromProfile,
+        ExternallyLengthenedByOtherElements,
+    }
+}

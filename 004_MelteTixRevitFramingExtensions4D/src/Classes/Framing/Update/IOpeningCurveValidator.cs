@@ -1,0 +1,11 @@
+using Autodesk.Revit.DB;
+
+namespace MelteTix.Revit.FramingExtensions4D.Classes.Framing.Update;
+
+/// <summary>
+/// Decides whether an opening's curve is framed.
+/// </summary>
+public interface IOpeningCurveValidator
+{
+    bool IsCurveValidForFrame(Curve c);
+}

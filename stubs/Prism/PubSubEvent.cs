@@ -1,0 +1,7 @@
+// Stand-in for Prism.Events (not served here): an event that subscribers receive payloads through.
+namespace Prism.Events
+{
+    public class PubSubEvent<TPayload>
+    {
+    }
+}
