@@ -43,6 +43,21 @@ namespace Autodesk.Revit.DB
             string.Format(CultureInfo.InvariantCulture, "({0:F9}, {1:F9}, {2:F9})", X, Y, Z);
     }
 
+    public class Transform
+    {
+        private Transform(XYZ origin)
+        {
+            Origin = origin;
+        }
+
+        public static Transform Identity => new(XYZ.Zero);
+        public XYZ Origin { get; }
+
+        public static Transform CreateTranslation(XYZ vector) => new(vector);
+
+        public XYZ OfPoint(XYZ point) => point + Origin;
+    }
+
     public class Plane
     {
         private Plane(XYZ normal, XYZ origin)
