@@ -51,7 +51,7 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
         {
             get
             {
-                if (GLOBAL_STATE.FRAME_HOST_TYPE != FrameHostType.Wall)
+                if (GLOBAL_STATE.FRAME_HOST_TYPE != FrameHostType.WallFrame)
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                         return 
@@ -77,7 +77,7 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
         {
             get
             {
-                if (GLOBAL_STATE.FRAME_HOST_TYPE != FrameHostType.Wall)
+                if (GLOBAL_STATE.FRAME_HOST_TYPE != FrameHostType.WallFrame)
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                         return
@@ -107,7 +107,7 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
                 // Outside wall elements the corner, T and start/end joint nodes and tabs stay
                 // hidden unless OPEN_ALL_TREE is set. For walls they are always eligible and
                 // follow the visibility settings only.
-                if (GLOBAL_STATE.FRAME_HOST_TYPE != FrameHostType.Wall
+                if (GLOBAL_STATE.FRAME_HOST_TYPE != FrameHostType.WallFrame
                     && GLOBAL_SETTINGS.OPEN_ALL_TREE == false)
                     isVisible = false;
 

@@ -1,5 +1,4 @@
 using Ac.Mui;
-using MelteTix.CommonControls.Validation.InterfacesClasses;
 using MelteTix.Revit.FramingExtensions4D.Classes.Utils;
 
 namespace MelteTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc

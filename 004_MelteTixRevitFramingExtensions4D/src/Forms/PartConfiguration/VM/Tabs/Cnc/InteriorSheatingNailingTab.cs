@@ -1,5 +1,3 @@
-using MelteTix.CommonControls.Validation;
-using MelteTix.CommonControls.Validation.InterfacesClasses;
 using MelteTix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using MelteTix.Revit.FramingExtensions4D.Classes.Utils;
 

@@ -1,7 +1,5 @@
 using MelteTix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using MelteTix.Revit.FramingExtensions4D.Classes.Utils;
-using MelteTix.CommonControls.Validation.InterfacesClasses;
-using MelteTix.CommonControls.Validation;
 
 namespace MelteTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
 {

@@ -1,7 +1,5 @@
-using MelteTix.CommonControls.Validation;
 using Ac.Mui;
 using MelteTix.Revit.FramingExtensions4D.Classes.Utils;
-using MelteTix.CommonControls.Validation.InterfacesClasses;
 using MelteTix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 
 namespace MelteTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc

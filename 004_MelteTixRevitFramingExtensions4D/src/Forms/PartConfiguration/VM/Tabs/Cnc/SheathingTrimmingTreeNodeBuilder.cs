@@ -3,8 +3,6 @@ using Ac.Mui;
 using MelteTix.CommonControls.UI.TreeConfiguration;
 using MelteTix.CommonControls.UI.TreeConfiguration.Classes;
 using MelteTix.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
-using MelteTix.CommonControls.Validation;
-using MelteTix.CommonControls.Validation.InterfacesClasses;
 using MelteTix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using MelteTix.Revit.FramingExtensions4D.Classes.Utils;
 using MelteTix.Wpf.Extensions.EventsHandlers.WeakAction;

@@ -1,7 +1,5 @@
-using MelteTix.CommonControls.Validation;
 using MelteTix.Revit.FramingExtensions4D.Classes.Utils;
 using MelteTix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
-using MelteTix.CommonControls.Validation.InterfacesClasses;
 
 namespace MelteTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
 {

@@ -1,6 +1,4 @@
-using MelteTix.CommonControls.Validation;
 using Ac.Mui;
-using MelteTix.CommonControls.Validation.InterfacesClasses;
 
 namespace MelteTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.F
 {

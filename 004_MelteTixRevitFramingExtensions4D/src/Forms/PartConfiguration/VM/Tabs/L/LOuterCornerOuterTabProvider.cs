@@ -1,5 +1,3 @@
-using MelteTix.CommonControls.Validation;
-using MelteTix.CommonControls.Validation.InterfacesClasses;
 using Ac.Mui;
 
 namespace MelteTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L

@@ -1,4 +1,3 @@
-using MelteTix.CommonControls.Validation.InterfacesClasses;
 using MelteTix.Revit.FramingExtensions4D.Classes.Utils;
 
 namespace MelteTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout

@@ -1,6 +1,4 @@
 using MelteTix.Revit.FramingExtensions4D.Classes.Utils;
-using MelteTix.CommonControls.Validation.InterfacesClasses;
-using MelteTix.CommonControls.Validation;
 
 namespace MelteTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
 {

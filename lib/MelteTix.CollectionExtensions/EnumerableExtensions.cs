@@ -1,0 +1,14 @@
+namespace MelteTix.CollectionExtensions
+{
+    public static class EnumerableExtensions
+    {
+        /// <summary>
+        /// Runs the action on each item, in order.
+        /// </summary>
+        public static void ForEachExt<T>(this IEnumerable<T> items, Action<T> action)
+        {
+            foreach (var item in items)
+                action(item);
+        }
+    }
+}
