@@ -4,4 +4,9 @@ namespace Prism.Events
     public class PubSubEvent<TPayload>
     {
     }
+
+    /// <summary>Hands out the application's events.</summary>
+    public interface IEventAggregator
+    {
+    }
 }

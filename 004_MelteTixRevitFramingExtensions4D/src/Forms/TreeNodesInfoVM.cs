@@ -1,10 +1,8 @@
 using Autodesk.Revit.DB.Structure;
 using MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
-using MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Openings.BaseFrameOpeningHostSelectorTabs;
 using MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.BaseFrame;
 using MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings;
 using MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings;
-using MelteTix.Revit.FramingExtensions4D.Classes.Mark;
 using MelteTix.Revit.FramingExtensions4D.Classes.Utils;
 using MelteTix.Revit.FramingExtensions4D.Forms.RP;
 using MelteTix.Wpf.Extensions.ObservableCollections;

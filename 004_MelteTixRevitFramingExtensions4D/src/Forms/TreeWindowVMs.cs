@@ -5,7 +5,6 @@ using MelteTix.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningConfi
 using MelteTix.Revit.FramingExtensions4D.Forms.SmartAssemblies.Priority;
 using MelteTix.Wpf.Extensions.ObservableCollections;
 using Autodesk.Revit.DB;
-using HelixToolkit.Wpf;
 using Microsoft.Win32;
 using Prism.Events;
 using System.ComponentModel;

@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 using MelteTix.CommonControls.UI.TreeConfiguration.Classes;
 using MelteTix.Revit.FramingExtensions4D.Classes.Utils;
-using MelteTix.Revit.FramingExtensions4D.Forms.SmartDetails.ViewControls;
 using MelteTix.Wpf.Extensions.EventsHandlers.WeakAction;
 
 namespace MelteTix.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs;
