@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
+using MelteTix.CommonControls.UI.TreeConfiguration.Classes;
 using MelteTix.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningConfig;
 using MelteTix.Revit.FramingExtensions4D.Forms.SmartAssemblies.Priority;
 using MelteTix.Wpf.Extensions.ObservableCollections;
@@ -8,23 +8,9 @@ using Prism.Events;
 namespace MelteTix.Revit.FramingExtensions4D.Forms.SmartAssemblies
 {
     /// <summary>
-    /// Base of the smart assemblies settings: raises PropertyChanged from its setters.
-    /// </summary>
-    public abstract class SmartAssembliesSettingsBase : INotifyPropertyChanged
-    {
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected void SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
-        {
-            field = value;
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-        }
-    }
-
-    /// <summary>
     /// The settings of smart assemblies: main element views, dimensioning rules, priorities and notes.
     /// </summary>
-    public class SmartAssembliesSettingsVM : SmartAssembliesSettingsBase
+    public class SmartAssembliesSettingsVM : NotifyPropertyChangedBase
     {
         internal IEventAggregator _eventAggregator;
 
@@ -48,7 +34,7 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms.SmartAssemblies
     /// <summary>
     /// An item of a priority list that can be selected.
     /// </summary>
-    public class SelectableItem<T> : SmartAssembliesSettingsBase
+    public class SelectableItem<T> : NotifyPropertyChangedBase
     {
         private bool _isSelected;
 
@@ -89,7 +75,7 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms.SmartAssemblies
     /// <summary>
     /// Whether the main element is shown; notes when that setting has changed.
     /// </summary>
-    public class VisibilityMainElement : SmartAssembliesSettingsBase
+    public class VisibilityMainElement : NotifyPropertyChangedBase
     {
         private bool _isVisible = true;
 
@@ -102,7 +88,7 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms.SmartAssemblies
         }
     }
 
-    public class MainElementSplitOnEquality : SmartAssembliesSettingsBase
+    public class MainElementSplitOnEquality : NotifyPropertyChangedBase
     {
         private bool _splitDimensionsOnEquality;
 
@@ -120,7 +106,7 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms.SmartAssemblies
         public NotePositioningSettings NotePositioningSettings { get; set; } = new();
     }
 
-    public class NotePositioningSettings : SmartAssembliesSettingsBase
+    public class NotePositioningSettings : NotifyPropertyChangedBase
     {
         private bool _putNoteUnderlines, _noteUnderlineTop, _noteUnderlineBottom, _noteUnderlineLeft, _noteUnderlineRight, _joinDimensionCorners;
 

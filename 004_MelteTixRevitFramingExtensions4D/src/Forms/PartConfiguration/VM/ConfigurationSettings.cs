@@ -1,32 +1,12 @@
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
+using MelteTix.CommonControls.UI.TreeConfiguration.Classes;
 using MelteTix.Revit.FramingExtensions4D.Classes.Utils;
 
 namespace MelteTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
 {
     /// <summary>
-    /// Base of the objects that raise PropertyChanged from their setters.
-    /// </summary>
-    public abstract class NotifyingSettings : INotifyPropertyChanged
-    {
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected void SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
-        {
-            field = value;
-            OnPropertyChanged(propertyName);
-        }
-
-        protected void OnPropertyChanged(string propertyName)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-        }
-    }
-
-    /// <summary>
     /// A group of settings shown by one tab; its caption comes from an ML code.
     /// </summary>
-    public class ConfigurationSettings : NotifyingSettings
+    public class ConfigurationSettings : NotifyPropertyChangedBase
     {
         private readonly string _captionCode;
         private readonly string _captionDefault;

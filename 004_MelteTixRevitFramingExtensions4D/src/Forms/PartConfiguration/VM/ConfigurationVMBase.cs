@@ -1,3 +1,4 @@
+using MelteTix.CommonControls.UI.TreeConfiguration.Classes;
 using System.ComponentModel;
 
 namespace MelteTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
@@ -6,7 +7,7 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
     /// A configuration whose tree follows its visibility settings: VisibilityChanged is raised whenever one of
     /// its visibility flags changes.
     /// </summary>
-    public abstract class ConfigurationVMBase : NotifyingSettings
+    public abstract class ConfigurationVMBase : NotifyPropertyChangedBase
     {
         private ConfigurationVisibilitySettings _visibilitySettings;
 

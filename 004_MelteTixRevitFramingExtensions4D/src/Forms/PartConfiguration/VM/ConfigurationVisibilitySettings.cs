@@ -1,9 +1,10 @@
+using MelteTix.CommonControls.UI.TreeConfiguration.Classes;
 namespace MelteTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
 {
     /// <summary>
     /// Which nodes and tabs of a configuration tree are shown; all are shown at first.
     /// </summary>
-    public class ConfigurationVisibilitySettings : NotifyingSettings
+    public class ConfigurationVisibilitySettings : NotifyPropertyChangedBase
     {
         private bool _isSheathingDimensionsVisible = true, _isSheathingLayoutVisible = true, _isDivisionProfileVisible = true,
             _isMarkSettingsVisible = true, _isOpeningVisible = true, _isLConnectionVisible = true, _isLConnectionOuterCornerVisible = true,
