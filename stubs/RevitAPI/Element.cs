@@ -17,7 +17,6 @@ namespace Autodesk.Revit.DB
 
     public enum BuiltInParameter
     {
-        INVALID = -1,
         ALL_MODEL_MARK = -1001203,
     }
 

@@ -7,8 +7,6 @@ namespace Autodesk.Revit.DB
     {
         internal const double Tolerance = 1e-9;
 
-        public XYZ() : this(0, 0, 0) { }
-
         public XYZ(double x, double y, double z)
         {
             X = x;
@@ -26,7 +24,6 @@ namespace Autodesk.Revit.DB
         public static XYZ operator -(XYZ a, XYZ b) => new(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
         public static XYZ operator -(XYZ a) => new(-a.X, -a.Y, -a.Z);
         public static XYZ operator *(XYZ a, double k) => new(a.X * k, a.Y * k, a.Z * k);
-        public static XYZ operator *(double k, XYZ a) => a * k;
         public static XYZ operator /(XYZ a, double k) => new(a.X / k, a.Y / k, a.Z / k);
 
         public double GetLength() => Math.Sqrt(DotProduct(this));
@@ -45,17 +42,16 @@ namespace Autodesk.Revit.DB
 
     public class Transform
     {
+        private readonly XYZ _origin;
+
         private Transform(XYZ origin)
         {
-            Origin = origin;
+            _origin = origin;
         }
 
         public static Transform Identity => new(XYZ.Zero);
-        public XYZ Origin { get; }
 
-        public static Transform CreateTranslation(XYZ vector) => new(vector);
-
-        public XYZ OfPoint(XYZ point) => point + Origin;
+        public XYZ OfPoint(XYZ point) => point + _origin;
     }
 
     public class Plane
@@ -85,8 +81,6 @@ namespace Autodesk.Revit.DB
 
         /// <summary>A reference to the curve's start (0) or end (1) point.</summary>
         public Reference GetEndPointReference(int index) => new(_endPoints[index]);
-
-        public double Length => _endPoints[0].DistanceTo(_endPoints[1]);
     }
 
     public class Line : Curve
