@@ -49,7 +49,6 @@ namespace Autodesk.Revit.DB
     public class ReferenceArray : List<Reference>
     {
         public int Size => Count;
-        public bool IsEmpty => Count == 0;
         public void Append(Reference reference) => Add(reference);
     }
 

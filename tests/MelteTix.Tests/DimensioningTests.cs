@@ -61,7 +61,7 @@ namespace MelteTix.Tests
         public void MeasurementBase_StartsEmptyAndMovesItsLine()
         {
             var measurement = new MeasurementBase();
-            Assert.True(measurement.References.IsEmpty);
+            Assert.Equal(0, measurement.References.Size);
             Assert.True(measurement.Direction.IsZeroLength());
             Assert.False(measurement.IsSlopedStrFraming());
 
