@@ -1,3 +1,4 @@
+using MelteTix.Common;
 using System.Collections.Generic;
 
 namespace MelteTix.Revit.Extentions.VB

@@ -1,3 +1,4 @@
+using MelteTix.ElementExtentions;
 using MelteTix.ElementUtils;
 using Autodesk.Revit.DB;
 

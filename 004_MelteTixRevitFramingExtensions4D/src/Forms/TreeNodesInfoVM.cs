@@ -3,6 +3,7 @@ using MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Confi
 using MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.BaseFrame;
 using MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings;
 using MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings;
+using MelteTix.Revit.FramingExtensions4D.Classes.Mark;
 using MelteTix.Revit.FramingExtensions4D.Classes.Utils;
 using MelteTix.Revit.FramingExtensions4D.Forms.RP;
 using MelteTix.Wpf.Extensions.ObservableCollections;

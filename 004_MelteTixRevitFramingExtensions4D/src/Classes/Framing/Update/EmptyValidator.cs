@@ -1,3 +1,4 @@
+using MelteTix.CollectionExtensions;
 using MelteTix.Geometry.Extensions;
 using Autodesk.Revit.DB;
 

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using MelteTix.Common;
 using MelteTix.Common.Model;
 using MelteTix.Repository.Repositories.Implementations;
+using MelteTix.Revit.FramingDimensioning;
 using MelteTix.Revit.FramingExtensions4D;
 using MelteTix.Revit.FramingExtensions4D.Classes.Library;
 using MelteTix.Revit.FramingExtensions4D.Classes.Mark.Numbering;
