@@ -136,6 +136,11 @@ namespace MelteTix.Tests
             var other = new ProfileSegment(XYZ.Zero, XYZ.Zero + new XYZ(0, 1, 0));
             sloped.CurrentIsPerpendicularSetNext(new ProfileSegment(XYZ.Zero, new XYZ(2, 0, 0)), other);
             Assert.True(other.IsEndLeft);
+            var tilted = LeftRightSetterFactory.Create(true, true, new XYZ(1, 0, 1), true, true, false);
+            var afterTilted = new ProfileSegment(XYZ.Zero, new XYZ(1, 0, 0));
+            tilted.CurrentIsPerpendicularSetNext(new ProfileSegment(XYZ.Zero, new XYZ(1, 0, 1)), afterTilted);
+            Assert.True(afterTilted.IsEndLeft);
+            Assert.False(afterTilted.IsTConnectionStart);
 
             Assert.True(new LeftRightManager(0, 1).IsTopOrBottomSegmentSingleOne());
             Assert.False(new LeftRightManager(1, 1).IsTopOrBottomSegmentSingleOne());

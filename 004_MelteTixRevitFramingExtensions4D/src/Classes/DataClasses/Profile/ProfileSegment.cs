@@ -29,8 +29,9 @@ namespace MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.Profile
         {
             var up = rotateBySlope ? bottomToTopDirection.Normalize() : new XYZ(0, 0, 1);
             var direction = (_end - _start).Normalize();
-            var sine = Math.Min(1, Math.Abs(direction.DotProduct(up)));
-            return Math.Asin(sine) * 180 / Math.PI;
+            var along = Math.Abs(direction.DotProduct(up));
+            var across = direction.CrossProduct(up).GetLength();
+            return Math.Atan2(along, across) * 180 / Math.PI;
         }
     }
 }
