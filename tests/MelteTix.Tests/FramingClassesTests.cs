@@ -28,6 +28,7 @@ namespace MelteTix.Tests
             GLOBAL_PARAMETERS.IsTruss = false;
             GLOBAL_PARAMETERS.CONF_PREFIX = "Wood";
             foreach (var key in new[] { "ApplicationData_SubProductF51CLT", "PelreLiaRevitBidExtentionsF51.FramingConfigurationsPath",
+                         "PelreLiaRevitBidExtentionsF51.SpecialFolderForUserSpecificFiles",
                          "PelreLiaRevitBidExtentionsF51.SpecialFolderForUserSpecificFiles.Window", "ComponentLibraryPath" })
                 AppDomainUtils.ConfigAppDomain.SetValue(key, null);
         }
@@ -80,6 +81,18 @@ namespace MelteTix.Tests
             Assert.True(ConfigurationRepositoryPathUtils.CreateDefaultConfigurationFilesLocationUserSettingsPathXml(dir));
             Assert.Equal(ConfigurationRepositoryPathUtils.GetPathToCommonToolFolderNotChanging(),
                 ConfigurePathsController.Create().SetDirectoryPath(dir).GetActiveLocation());
+
+            var start = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(_root, "Start")).FullName;
+            try
+            {
+                Assert.True(ConfigurationRepositoryPathUtils.CreateDefaultConfigurationFilesLocationUserSettingsPathXml());
+                Assert.True(File.Exists(Path.Combine(_root, "Start", "ConfigurationFilesLocations.xml")));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = start;
+            }
         }
 
         [Fact]

@@ -43,7 +43,8 @@ namespace MelteTix.CommonControls.Services
 
         public void Save(LocationsSettings settings)
         {
-            Directory.CreateDirectory(_directoryPath);
+            if (_directoryPath != string.Empty)
+                Directory.CreateDirectory(_directoryPath);
             using var writer = File.Create(FilePath);
             new XmlSerializer(typeof(LocationsSettings)).Serialize(writer, settings);
         }
