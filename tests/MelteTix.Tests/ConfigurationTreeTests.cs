@@ -39,6 +39,7 @@ namespace MelteTix.Tests
             Assert.Same(vm.LConnectionSettings.InnerCorner, tree.TreeNodes[5].TabsProvider[0].Data);
             Assert.Same(vm.FreeEndConnectionSettings.FreeEndEndConnectionSheatingSettings, tree.TreeNodes[7].TabsProvider[2].Data);
             Assert.Equal("V Connection - Outer Corner", vm.VConnectionSettings.OuterCorner.DisplayName);
+            Assert.Equal("V Connection", vm.VConnectionSettings.DisplayName);
             Assert.True(tree.TreeNodes[5].IsVisible);
             Assert.False(tree.TreeNodes[9].IsVisible);
             Assert.Equal(tree.TreeNodes[1].TabsProvider, tree.TreeNodes[1].VerticalListViewItems);
@@ -70,6 +71,8 @@ namespace MelteTix.Tests
             Assert.Same(vm.AdditionalOpeningOffsets.InnerSheathing, tree.TreeNodes[4].TabsProvider[0].Data);
             Assert.Same(vm.LConnectionSettings.InnerCornerOuterSheatingSettings, tree.TreeNodes[5].TabsProvider[3].Data);
             Assert.Same(vm.TConnectionSettings.Settings, tree.TreeNodes[8].TabsProvider[0].Data);
+            Assert.Equal("V Connection", vm.VConnectionSettings.DisplayName);
+            Assert.Equal("V Connection - Inner Corner, Inner Sheathing", vm.VConnectionSettings.InnerCornerInnerSheatingSettings.DisplayName);
             Assert.False(tree.TreeNodes[5].IsVisible);
             Assert.False(tree.TreeNodes[7].TabsProvider[0].IsVisible);
             Assert.True(tree.TreeNodes[7].TabsProvider[2].IsVisible);

@@ -30,8 +30,10 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
         public virtual void InitDisplayAttributes(bool isVConnection = false)
         {
             var caption = FramingLocalizationUtils.GetString(_captionCode, _captionDefault);
-            DisplayName = isVConnection ? FramingLocalizationUtils.GetString("globalCaptionVConnectionTree", "V Connection") + " - " + caption : caption;
+            DisplayName = isVConnection ? VConnectionCaption + " - " + caption : caption;
         }
+
+        protected static string VConnectionCaption => FramingLocalizationUtils.GetString("globalCaptionVConnectionTree", "V Connection");
 
         protected static void InitAll(bool isVConnection, params ConfigurationSettings[] settings)
         {
@@ -77,7 +79,9 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
 
         public override void InitDisplayAttributes(bool isVConnection = false)
         {
-            base.InitDisplayAttributes(isVConnection);
+            base.InitDisplayAttributes();
+            if (isVConnection)
+                DisplayName = VConnectionCaption;
             InitAll(isVConnection, OuterCorner, InnerCorner);
         }
     }
@@ -98,7 +102,9 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
 
         public override void InitDisplayAttributes(bool isVConnection = false)
         {
-            base.InitDisplayAttributes(isVConnection);
+            base.InitDisplayAttributes();
+            if (isVConnection)
+                DisplayName = VConnectionCaption;
             InitAll(isVConnection, OuterCornerInnerSheatingSettings, OuterCornerOuterSheatingSettings, InnerCornerOuterSheatingSettings, InnerCornerInnerSheatingSettings);
         }
     }
