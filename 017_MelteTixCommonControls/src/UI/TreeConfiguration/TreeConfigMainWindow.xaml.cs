@@ -23,7 +23,7 @@ namespace MelteTix.CommonControls.UI.TreeConfiguration
         {
             NodeData = e.NewValue;
             tc.ItemsSource = (NodeData as TreeViewNodeProvider)?.TabsProvider;
-            tc.SelectedIndex = 0;
+            tc.SelectedItem = (NodeData as TreeViewNodeProvider)?.TabsProvider.FirstOrDefault(t => t.IsVisible);
         }
 
         private void AddTab_Click(object sender, RoutedEventArgs e)
