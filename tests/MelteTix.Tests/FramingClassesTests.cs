@@ -140,10 +140,10 @@ namespace MelteTix.Tests
 
             var current = new ProfileSegment(XYZ.Zero, new XYZ(1, 0, 0));
             setter.NextIsPerpendicularSetCurrent(current, vertical);
-            Assert.True(current.IsTConnectionEnd);
-            Assert.False(current.IsEndRight);
-            setter.NextIsPerpendicularSetCurrent(current, flat);
             Assert.True(current.IsEndRight);
+            Assert.False(current.IsTConnectionEnd);
+            setter.NextIsPerpendicularSetCurrent(current, flat);
+            Assert.True(current.IsTConnectionEnd);
 
             var sloped = new StandartLeftRightSetter(true, true, new XYZ(1, 0, 0));
             var other = new ProfileSegment(XYZ.Zero, XYZ.Zero + new XYZ(0, 1, 0));

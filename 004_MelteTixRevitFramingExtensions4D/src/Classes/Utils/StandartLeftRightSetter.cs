@@ -32,9 +32,9 @@ namespace MelteTix.Revit.FramingExtensions4D.Classes.Utils {
 
     public void NextIsPerpendicularSetCurrent<T>(T current, T next) where T : ProfileSegment {
       if (setLeftRightInPerpendicularJoins) {
-        // Tests the opposite way to the method above: a non-90 pitch on next marks current's right
-        // end, a 90-degree pitch ends a T-connection.
-        if (!MitterByParameters.IsAngle90(next.GetRealPitch(_rotateBySlope, _bottomToTopDirection), _bottom)) {
+        // Mirrors the method above: a 90-degree pitch on next marks current's right end; otherwise
+        // current ends a T-connection.
+        if (MitterByParameters.IsAngle90(next.GetRealPitch(_rotateBySlope, _bottomToTopDirection), _bottom)) {
           current.IsEndRight = true;
         }
         else {
