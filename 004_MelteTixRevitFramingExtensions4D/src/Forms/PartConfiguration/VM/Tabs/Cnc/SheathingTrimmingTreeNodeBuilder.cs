@@ -5,6 +5,7 @@ using MelteTix.CommonControls.UI.TreeConfiguration.Classes;
 using MelteTix.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
 using MelteTix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using MelteTix.Revit.FramingExtensions4D.Classes.Utils;
+using MelteTix.Utilities.ErrorLogUtils;
 using MelteTix.Wpf.Extensions.EventsHandlers.WeakAction;
 using MelteTix.Wpf.Extensions.ObservableCollections;
 
@@ -28,10 +29,7 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
         /// </summary>
         private AddRemoveConfigurationTabBuilder _tabBuilder;
         private string _treeImagesBasePath;
-        /// <summary>
-        /// Static, so setting visibility on any instance changes it for every builder made later.
-        /// </summary>
-        private static AdvancedExportSettingsVisibility _visibilitySettings;
+        private AdvancedExportSettingsVisibility _visibilitySettings;
         #endregion Fields
 
         #region ctor
@@ -200,9 +198,9 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
                 _mainView.tc.ItemsSource = n.TabsProvider;
                 _mainView.tc.SelectedItem = t;
             }
-            catch
+            catch (Exception error)
             {
-
+                error.LogError();
             }
         }
 
@@ -238,9 +236,9 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
                 // and removing index 0 selects the new first tab.
                 _mainView.tc.SelectedIndex = i > 0 ? i - 1 : i;
             }
-            catch
+            catch (Exception error)
             {
-
+                error.LogError();
             }
         }
         #endregion Methods

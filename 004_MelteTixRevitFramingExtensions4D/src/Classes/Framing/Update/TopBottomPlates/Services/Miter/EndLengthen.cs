@@ -4,7 +4,8 @@ using Autodesk.Revit.DB;
 
 namespace MelteTix.Revit.FramingExtensions4D.Classes.Framing.Update.TopBottomPlates.Services.Miter;
 /// <summary>
-/// Cutting plane for a plate end; Settings stays null until the first SetSetting call.
+/// Cutting plane for a plate end; Settings stays null until the first SetSetting call, unless
+/// CreateOrSetToPoint carries them over from the end lengthen it is given.
 /// </summary>
 public class EndLengthen {
     public EndLengthenType LengthenType;
@@ -30,7 +31,7 @@ public class EndLengthen {
                                                    double distance ) {
         // The plane origin moves along the normal by distance. For example, origin (0,0,0), normal
         // (1,0,0) and distance 2 give origin (2,0,0); a negative distance moves it the other way.
-        return new(normal, origin + normal * distance, EndLengthenType.ExternallyLengthenedByOtherElements);
+        return new(normal, origin + normal * distance, EndLengthenType.ExternallyLengthenedByOtherElements) { Settings = endLengthen?.Settings };
     }
 
     /// <summary>
