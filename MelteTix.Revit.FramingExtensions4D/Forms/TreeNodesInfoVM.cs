@@ -1,5 +1,7 @@
 using Autodesk.Revit.DB.Structure;
+using MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
+using MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel;
 using MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.BaseFrame;
 using MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings;
 using MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings;
@@ -15,9 +17,9 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms
 {
 	public class TreeNodesInfoVM
 	{
-		private MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType ct;
+		private ConfigurationType ct;
 
-		public MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.FrameHostType Ft
+		public FrameHostType Ft
 		{
 			get
 			{
@@ -29,7 +31,7 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms
 			}
 		}
 
-		public MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType Ct
+		public ConfigurationType Ct
 		{
 			get
 			{
@@ -288,7 +290,7 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms
 		/// GetRoofInfo and its node objects are copied into this instance by reference through
 		/// SetTo, so this instance ends up holding the nodes created by that helper, not its own.
 		/// </summary>
-		public TreeNodesInfoVM(MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.FrameHostType ft, StructuralMaterialType mt = StructuralMaterialType.Wood) : this()
+		public TreeNodesInfoVM(FrameHostType ft, StructuralMaterialType mt = StructuralMaterialType.Wood) : this()
 		{
 			Ft = ft;
 			// A wall frame keeps the field-initializer nodes unchanged. Any other value that is
@@ -326,9 +328,9 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms
 				// The enum name is used directly as the image folder name. For example, FloorFrame
 				// gives ...\Tree\FloorFrame\Noging.png and RoofFrame gives
 				// ...\Tree\RoofFrame\Noging.png. Renaming an enum member breaks these paths.
-				string text = ft.ToString();
-				_nogging.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "\\Noging.png";
-				_nogging2.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "\\ContinuousNoging.png";
+				string hostFolder = ft.ToString();
+				_nogging.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostFolder + "\\Noging.png";
+				_nogging2.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostFolder + "\\ContinuousNoging.png";
 			}
 		}
 
@@ -455,19 +457,19 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms
 			// the ridge node's "OpeningFrame" becomes "FloorOpeningFrame". Calling this on a node
 			// twice would give "FloorFloorOpeningFrame", which is why each node is prefixed
 			// exactly once here.
-			string text = "Floor";
-			treeNodesInfoVM.WallFraming.PreviewResourceImage = text + treeNodesInfoVM.WallFraming.PreviewResourceImage;
-			treeNodesInfoVM.WindowFraming.PreviewResourceImage = text + treeNodesInfoVM.WindowFraming.PreviewResourceImage;
-			treeNodesInfoVM.DoorFraming.PreviewResourceImage = text + treeNodesInfoVM.DoorFraming.PreviewResourceImage;
-			treeNodesInfoVM.OpeningFraming.PreviewResourceImage = text + treeNodesInfoVM.OpeningFraming.PreviewResourceImage;
-			treeNodesInfoVM.LConnection.PreviewResourceImage = text + treeNodesInfoVM.LConnection.PreviewResourceImage;
-			treeNodesInfoVM.TConnection.PreviewResourceImage = text + treeNodesInfoVM.TConnection.PreviewResourceImage;
-			treeNodesInfoVM.FConnection.PreviewResourceImage = text + treeNodesInfoVM.FConnection.PreviewResourceImage;
-			treeNodesInfoVM.VConnection.PreviewResourceImage = text + treeNodesInfoVM.VConnection.PreviewResourceImage;
-			treeNodesInfoVM.Ridge.PreviewResourceImage = text + treeNodesInfoVM.Ridge.PreviewResourceImage;
-			treeNodesInfoVM.Nogging.PreviewResourceImage = text + treeNodesInfoVM.Nogging.PreviewResourceImage;
-			treeNodesInfoVM.Nogging2.PreviewResourceImage = text + treeNodesInfoVM.Nogging2.PreviewResourceImage;
-			treeNodesInfoVM.VerticalNogging.PreviewResourceImage = text + treeNodesInfoVM.VerticalNogging.PreviewResourceImage;
+			string prefix = "Floor";
+			treeNodesInfoVM.WallFraming.PreviewResourceImage = prefix + treeNodesInfoVM.WallFraming.PreviewResourceImage;
+			treeNodesInfoVM.WindowFraming.PreviewResourceImage = prefix + treeNodesInfoVM.WindowFraming.PreviewResourceImage;
+			treeNodesInfoVM.DoorFraming.PreviewResourceImage = prefix + treeNodesInfoVM.DoorFraming.PreviewResourceImage;
+			treeNodesInfoVM.OpeningFraming.PreviewResourceImage = prefix + treeNodesInfoVM.OpeningFraming.PreviewResourceImage;
+			treeNodesInfoVM.LConnection.PreviewResourceImage = prefix + treeNodesInfoVM.LConnection.PreviewResourceImage;
+			treeNodesInfoVM.TConnection.PreviewResourceImage = prefix + treeNodesInfoVM.TConnection.PreviewResourceImage;
+			treeNodesInfoVM.FConnection.PreviewResourceImage = prefix + treeNodesInfoVM.FConnection.PreviewResourceImage;
+			treeNodesInfoVM.VConnection.PreviewResourceImage = prefix + treeNodesInfoVM.VConnection.PreviewResourceImage;
+			treeNodesInfoVM.Ridge.PreviewResourceImage = prefix + treeNodesInfoVM.Ridge.PreviewResourceImage;
+			treeNodesInfoVM.Nogging.PreviewResourceImage = prefix + treeNodesInfoVM.Nogging.PreviewResourceImage;
+			treeNodesInfoVM.Nogging2.PreviewResourceImage = prefix + treeNodesInfoVM.Nogging2.PreviewResourceImage;
+			treeNodesInfoVM.VerticalNogging.PreviewResourceImage = prefix + treeNodesInfoVM.VerticalNogging.PreviewResourceImage;
 			treeNodesInfoVM.Brace.PreviewResourceImage = treeNodesInfoVM.Brace.PreviewResourceImage;
 			return treeNodesInfoVM;
 		}
@@ -519,19 +521,19 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms
 			treeNodesInfoVM.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor");
 			// For example, "OpeningFrame" becomes "RoofOpeningFrame". The ridge node is prefixed
 			// once, the same as in the floor layout.
-			string text = "Roof";
-			treeNodesInfoVM.WallFraming.PreviewResourceImage = text + treeNodesInfoVM.WallFraming.PreviewResourceImage;
-			treeNodesInfoVM.WindowFraming.PreviewResourceImage = text + treeNodesInfoVM.WindowFraming.PreviewResourceImage;
-			treeNodesInfoVM.DoorFraming.PreviewResourceImage = text + treeNodesInfoVM.DoorFraming.PreviewResourceImage;
-			treeNodesInfoVM.OpeningFraming.PreviewResourceImage = text + treeNodesInfoVM.OpeningFraming.PreviewResourceImage;
-			treeNodesInfoVM.LConnection.PreviewResourceImage = text + treeNodesInfoVM.LConnection.PreviewResourceImage;
-			treeNodesInfoVM.TConnection.PreviewResourceImage = text + treeNodesInfoVM.TConnection.PreviewResourceImage;
-			treeNodesInfoVM.FConnection.PreviewResourceImage = text + treeNodesInfoVM.FConnection.PreviewResourceImage;
-			treeNodesInfoVM.VConnection.PreviewResourceImage = text + treeNodesInfoVM.VConnection.PreviewResourceImage;
-			treeNodesInfoVM.Ridge.PreviewResourceImage = text + treeNodesInfoVM.Ridge.PreviewResourceImage;
-			treeNodesInfoVM.Nogging.PreviewResourceImage = text + treeNodesInfoVM.Nogging.PreviewResourceImage;
-			treeNodesInfoVM.Nogging2.PreviewResourceImage = text + treeNodesInfoVM.Nogging2.PreviewResourceImage;
-			treeNodesInfoVM.VerticalNogging.PreviewResourceImage = text + treeNodesInfoVM.VerticalNogging.PreviewResourceImage;
+			string prefix = "Roof";
+			treeNodesInfoVM.WallFraming.PreviewResourceImage = prefix + treeNodesInfoVM.WallFraming.PreviewResourceImage;
+			treeNodesInfoVM.WindowFraming.PreviewResourceImage = prefix + treeNodesInfoVM.WindowFraming.PreviewResourceImage;
+			treeNodesInfoVM.DoorFraming.PreviewResourceImage = prefix + treeNodesInfoVM.DoorFraming.PreviewResourceImage;
+			treeNodesInfoVM.OpeningFraming.PreviewResourceImage = prefix + treeNodesInfoVM.OpeningFraming.PreviewResourceImage;
+			treeNodesInfoVM.LConnection.PreviewResourceImage = prefix + treeNodesInfoVM.LConnection.PreviewResourceImage;
+			treeNodesInfoVM.TConnection.PreviewResourceImage = prefix + treeNodesInfoVM.TConnection.PreviewResourceImage;
+			treeNodesInfoVM.FConnection.PreviewResourceImage = prefix + treeNodesInfoVM.FConnection.PreviewResourceImage;
+			treeNodesInfoVM.VConnection.PreviewResourceImage = prefix + treeNodesInfoVM.VConnection.PreviewResourceImage;
+			treeNodesInfoVM.Ridge.PreviewResourceImage = prefix + treeNodesInfoVM.Ridge.PreviewResourceImage;
+			treeNodesInfoVM.Nogging.PreviewResourceImage = prefix + treeNodesInfoVM.Nogging.PreviewResourceImage;
+			treeNodesInfoVM.Nogging2.PreviewResourceImage = prefix + treeNodesInfoVM.Nogging2.PreviewResourceImage;
+			treeNodesInfoVM.VerticalNogging.PreviewResourceImage = prefix + treeNodesInfoVM.VerticalNogging.PreviewResourceImage;
 			treeNodesInfoVM.Brace.PreviewResourceImage = treeNodesInfoVM.Brace.PreviewResourceImage;
 			return treeNodesInfoVM;
 		}
@@ -541,7 +543,7 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms
 		/// vertical siding and batten all start from this result, so a change here reaches all of
 		/// them.
 		/// </summary>
-		public static TreeNodesInfoVM GetLogInfo(MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.FrameHostType ft)
+		public static TreeNodesInfoVM GetLogInfo(FrameHostType ft)
 		{
 			// Calling the constructor with WallFrame skips the floor and roof copy and the
 			// non-wall nogging icon override.
@@ -604,7 +606,7 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms
 		/// Nailer layout for the given configuration type. It is built as a wall frame, with icons
 		/// from the Nail folder.
 		/// </summary>
-		public static TreeNodesInfoVM GetNailerInfo(MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.FrameHostType ft, MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType cf)
+		public static TreeNodesInfoVM GetNailerInfo(FrameHostType ft, ConfigurationType cf)
 		{
 			// Ct is set from cf before the visibility checks below. Those checks currently depend
 			// only on global state, not on cf.
@@ -648,7 +650,7 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms
 		/// and then overrides previews and icons. The order matters: anything GetSidingInfo sets
 		/// and this method also sets ends up with this method's value.
 		/// </summary>
-		public static TreeNodesInfoVM GetVerticalSidingInfo(MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.FrameHostType ft)
+		public static TreeNodesInfoVM GetVerticalSidingInfo(FrameHostType ft)
 		{
 			TreeNodesInfoVM treeNodesInfoVM = GetSidingInfo(ft);
 			// Ct is changed after GetSidingInfo returns, so visibility decided inside
@@ -677,7 +679,7 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms
 		/// hosts get a separate flooring look. Wall hosts keep the log-style previews, adjusted in
 		/// the else branch.
 		/// </summary>
-		public static TreeNodesInfoVM GetSidingInfo(MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.FrameHostType ft)
+		public static TreeNodesInfoVM GetSidingInfo(FrameHostType ft)
 		{
 			TreeNodesInfoVM treeNodesInfoVM = GetLogInfo(ft);
 			treeNodesInfoVM.Ct = ConfigurationType.Siding;
@@ -690,34 +692,34 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms
 			{
 				// Image folders are named "<Floor|Roof>_Flooring". Any host other than WallFrame
 				// or RoofFrame uses the Floor folder.
-				string text = "Floor";
+				string folderPrefix = "Floor";
 				if (ft == FrameHostType.RoofFrame)
 				{
-					text = "Roof";
+					folderPrefix = "Roof";
 				}
-				treeNodesInfoVM.CommonSettings.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\Common_Settings.png";
+				treeNodesInfoVM.CommonSettings.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Flooring\\Common_Settings.png";
 				treeNodesInfoVM.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
-				treeNodesInfoVM.WallFraming.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\Wall_Framing.png";
-				treeNodesInfoVM.WindowFraming.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\Window_Framing.png";
+				treeNodesInfoVM.WallFraming.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Flooring\\Wall_Framing.png";
+				treeNodesInfoVM.WindowFraming.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Flooring\\Window_Framing.png";
 				treeNodesInfoVM.WindowFraming.PreviewResourceImage = "LogOpeningFrame";
-				treeNodesInfoVM.DoorFraming.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\Door_Framing.png";
+				treeNodesInfoVM.DoorFraming.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Flooring\\Door_Framing.png";
 				treeNodesInfoVM.DoorFraming.PreviewResourceImage = "LogOpeningFrame";
-				treeNodesInfoVM.OpeningFraming.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\Opening_Framing.png";
+				treeNodesInfoVM.OpeningFraming.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Flooring\\Opening_Framing.png";
 				treeNodesInfoVM.OpeningFraming.PreviewResourceImage = "LogOpeningFrame";
-				treeNodesInfoVM.LConnection.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\L_Connections.png";
-				treeNodesInfoVM.TConnection.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\T_Connections.png";
-				treeNodesInfoVM.FConnection.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\Free_End_Connection.png";
-				treeNodesInfoVM.VConnection.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\V_Connections.png";
-				treeNodesInfoVM.Ridge.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\Ridge.png";
+				treeNodesInfoVM.LConnection.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Flooring\\L_Connections.png";
+				treeNodesInfoVM.TConnection.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Flooring\\T_Connections.png";
+				treeNodesInfoVM.FConnection.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Flooring\\Free_End_Connection.png";
+				treeNodesInfoVM.VConnection.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Flooring\\V_Connections.png";
+				treeNodesInfoVM.Ridge.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Flooring\\Ridge.png";
 				treeNodesInfoVM.Nogging.PreviewResourceImage = "LogOpeningFrame";
 				// In flooring mode both nogging nodes reuse the common settings icon.
-				treeNodesInfoVM.Nogging.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\Common_Settings.png";
+				treeNodesInfoVM.Nogging.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Flooring\\Common_Settings.png";
 				treeNodesInfoVM.Nogging2.PreviewResourceImage = "LogOpeningFrame";
-				treeNodesInfoVM.Nogging2.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\Common_Settings.png";
+				treeNodesInfoVM.Nogging2.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Flooring\\Common_Settings.png";
 				treeNodesInfoVM.VerticalNogging.PreviewResourceImage = "LogOpeningFrame";
-				treeNodesInfoVM.VerticalNogging.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\FLFlooring.png";
+				treeNodesInfoVM.VerticalNogging.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Flooring\\FLFlooring.png";
 				treeNodesInfoVM.Nogging2.DisplayName = "Flooring";
-				treeNodesInfoVM.Brace.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\Bracing.png";
+				treeNodesInfoVM.Brace.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Flooring\\Bracing.png";
 				treeNodesInfoVM.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
 				treeNodesInfoVM.WallFraming.IsVisible = true;
 				treeNodesInfoVM.WindowFraming.IsVisible = true;
@@ -739,9 +741,9 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms
 				// These three icons come from the "<Floor|Roof>Frame" folder and not the
 				// "_Flooring" folder. The caption on the line above switches the two nogging nodes
 				// to longitudinal and transverse flooring.
-				treeNodesInfoVM.VerAdditionalElements.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "Frame\\AddVer.png";
-				treeNodesInfoVM.HorAdditionalElements.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "Frame\\AddHor.png";
-				treeNodesInfoVM.CutOpenings.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "Frame\\CutOpenings.png";
+				treeNodesInfoVM.VerAdditionalElements.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "Frame\\AddVer.png";
+				treeNodesInfoVM.HorAdditionalElements.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "Frame\\AddHor.png";
+				treeNodesInfoVM.CutOpenings.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "Frame\\CutOpenings.png";
 			}
 			else
 			{
@@ -808,7 +810,7 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms
 		/// the shared lines at the end of GetSidingInfo, and then changes previews, icons and
 		/// captions.
 		/// </summary>
-		public static TreeNodesInfoVM GetBattenInfo(MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.FrameHostType ft)
+		public static TreeNodesInfoVM GetBattenInfo(FrameHostType ft)
 		{
 			TreeNodesInfoVM treeNodesInfoVM = GetSidingInfo(ft);
 			// Ct is switched after GetSidingInfo returns. The ridge visibility recalculated in the
@@ -833,25 +835,25 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms
 			{
 				// Image folders are named "<Floor|Roof>_Batten". The vertical nogging icon comes
 				// from the "<Floor|Roof>Frame" folder instead.
-				string text = "Floor";
+				string folderPrefix = "Floor";
 				if (ft == FrameHostType.RoofFrame)
 				{
-					text = "Roof";
+					folderPrefix = "Roof";
 				}
-				treeNodesInfoVM.CommonSettings.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Batten\\Common_Settings.png";
-				treeNodesInfoVM.WallFraming.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Batten\\Wall_Framing.png";
-				treeNodesInfoVM.WindowFraming.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Batten\\Window_Framing.png";
-				treeNodesInfoVM.DoorFraming.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Batten\\Door_Framing.png";
-				treeNodesInfoVM.OpeningFraming.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Batten\\Opening_Framing.png";
-				treeNodesInfoVM.LConnection.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Batten\\L_Connections.png";
-				treeNodesInfoVM.TConnection.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Batten\\T_Connections.png";
-				treeNodesInfoVM.FConnection.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Batten\\Free_End_Connection.png";
-				treeNodesInfoVM.VConnection.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Batten\\V_Connections.png";
-				treeNodesInfoVM.Ridge.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Batten\\Ridge.png";
-				treeNodesInfoVM.Nogging.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Batten\\Noging.png";
-				treeNodesInfoVM.Nogging2.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Batten\\Noging.png";
-				treeNodesInfoVM.VerticalNogging.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "Frame\\ContinuousNoging.png";
-				treeNodesInfoVM.Brace.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Batten\\Bracing.png";
+				treeNodesInfoVM.CommonSettings.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Batten\\Common_Settings.png";
+				treeNodesInfoVM.WallFraming.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Batten\\Wall_Framing.png";
+				treeNodesInfoVM.WindowFraming.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Batten\\Window_Framing.png";
+				treeNodesInfoVM.DoorFraming.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Batten\\Door_Framing.png";
+				treeNodesInfoVM.OpeningFraming.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Batten\\Opening_Framing.png";
+				treeNodesInfoVM.LConnection.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Batten\\L_Connections.png";
+				treeNodesInfoVM.TConnection.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Batten\\T_Connections.png";
+				treeNodesInfoVM.FConnection.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Batten\\Free_End_Connection.png";
+				treeNodesInfoVM.VConnection.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Batten\\V_Connections.png";
+				treeNodesInfoVM.Ridge.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Batten\\Ridge.png";
+				treeNodesInfoVM.Nogging.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Batten\\Noging.png";
+				treeNodesInfoVM.Nogging2.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Batten\\Noging.png";
+				treeNodesInfoVM.VerticalNogging.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "Frame\\ContinuousNoging.png";
+				treeNodesInfoVM.Brace.ResourceImage = "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + folderPrefix + "_Batten\\Bracing.png";
 				treeNodesInfoVM.CommonSettings.PreviewResourceImage = "BattenWallFrame";
 				treeNodesInfoVM.Nogging.DisplayName = "Batten";
 				treeNodesInfoVM.LConnection.PreviewResourceImage = "BattenFreeEnd";
@@ -1130,27 +1132,26 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms
 		/// </summary>
 		public string GetPreviewImage(string tag, StudType studType)
 		{
-			string text = "";
-			MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType configurationType = Ct;
-			switch (configurationType)
+			string prefix = "";
+			switch (Ct)
 			{
 			case ConfigurationType.VerticalSiding:
-				text = "VerticalSiding";
+				prefix = "VerticalSiding";
 				break;
 			// WoodLog and Siding share the "Log" picture set.
 			case ConfigurationType.WoodLog:
 			case ConfigurationType.Siding:
-				text = "Log";
+				prefix = "Log";
 				break;
 			case ConfigurationType.Batting:
-				text = "Batten";
+				prefix = "Batten";
 				break;
 			// Wood floor and roof frames both use the "Floor" prefix here, even though GetRoofInfo
 			// prefixes its node previews with "Roof".
 			case ConfigurationType.Wood:
 				if (Ft != FrameHostType.WallFrame)
 				{
-					text = "Floor";
+					prefix = "Floor";
 				}
 				break;
 			}
@@ -1166,21 +1167,21 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms
 					{
 					case StudType.HeaderStud:
 					case StudType.TopSupportHeaderStud:
-						return text + "WindowFraming_Header";
+						return prefix + "WindowFraming_Header";
 					case StudType.KingStud:
-						return text + "WindowFraming_King_Studs";
+						return prefix + "WindowFraming_King_Studs";
 					case StudType.SillStud:
-						return text + "WindowFraming_Sill";
+						return prefix + "WindowFraming_Sill";
 					case StudType.TrimmerStud:
-						return text + "WindowFraming_Trimmer_Studs";
+						return prefix + "WindowFraming_Trimmer_Studs";
 					case StudType.TopTrimmerStud:
-						return text + "WindowFraming_Top_Trimmer_Studs";
+						return prefix + "WindowFraming_Top_Trimmer_Studs";
 					case StudType.BottomCripleStud:
-						return text + "WindowFraming_Bottom_Cripple_Studs";
+						return prefix + "WindowFraming_Bottom_Cripple_Studs";
 					case StudType.TopCrippleStud:
-						return text + "WindowFraming_Top_Cripple_Studs";
+						return prefix + "WindowFraming_Top_Cripple_Studs";
 					case StudType.BottomTrimmerStud:
-						return text + "WindowFraming_Bottom_Trimmer_Studs";
+						return prefix + "WindowFraming_Bottom_Trimmer_Studs";
 					default:
 						return WindowFraming.PreviewResourceImage;
 					}
@@ -1189,19 +1190,19 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms
 					{
 					case StudType.HeaderStud:
 					case StudType.TopSupportHeaderStud:
-						return text + "DoorFraming_Header";
+						return prefix + "DoorFraming_Header";
 					case StudType.KingStud:
-						return text + "DoorFraming_King_Studs";
+						return prefix + "DoorFraming_King_Studs";
 					// A door sill reuses the window sill picture, for example
 					// "FloorWindowFraming_Sill".
 					case StudType.SillStud:
-						return text + "WindowFraming_Sill";
+						return prefix + "WindowFraming_Sill";
 					case StudType.TrimmerStud:
-						return text + "DoorFraming_Trimmer_Studs";
+						return prefix + "DoorFraming_Trimmer_Studs";
 					case StudType.TopTrimmerStud:
-						return text + "DoorFraming_Top_Trimmer_Studs";
+						return prefix + "DoorFraming_Top_Trimmer_Studs";
 					case StudType.TopCrippleStud:
-						return text + "DoorFraming_Top_Cripple_Studs";
+						return prefix + "DoorFraming_Top_Cripple_Studs";
 					default:
 						return DoorFraming.PreviewResourceImage;
 					}
@@ -1211,25 +1212,25 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms
 				switch (studType)
 				{
 				case StudType.TopStud:
-					return text + "WallFraming_Top_Plate";
+					return prefix + "WallFraming_Top_Plate";
 				case StudType.BottomStud:
 					// The bottom plate tag chooses between the cut and the not-cut picture. Any
 					// other tag gets the plain bottom plate picture. Note the double underscore in
 					// "Bottom_Plate__Not_Cut", which must match the resource name exactly.
 					return tag switch
 					{
-						"Bottom_Plate_Cut" => text + "WallFraming_Bottom_Plate_Cut", 
-						"Bottom_Plate__Not_Cut" => text + "WallFraming_Bottom_Plate__Not_Cut", 
-						_ => text + "WallFraming_Bottom_Plate", 
+						"Bottom_Plate_Cut" => prefix + "WallFraming_Bottom_Plate_Cut", 
+						"Bottom_Plate__Not_Cut" => prefix + "WallFraming_Bottom_Plate__Not_Cut", 
+						_ => prefix + "WallFraming_Bottom_Plate", 
 					};
 				case StudType.NoggingStud:
 					// For nogging studs the tag itself is the picture name. For example, with Ct =
 					// WoodLog the tag "NoggingNotAlternating" gives "LogNoggingNotAlternating".
-					return text + tag;
+					return prefix + tag;
 				case StudType.VerticalStud:
-					return text + "WallFraming_Vertical_Stud";
+					return prefix + "WallFraming_Vertical_Stud";
 				default:
-					return text + "OpeningFrame";
+					return prefix + "OpeningFrame";
 				}
 			}
 			catch
@@ -1253,92 +1254,92 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms
 				{
 					return;
 				}
-				foreach (NameIRuleParameterProviderExtended item in treeTabs)
+				foreach (NameIRuleParameterProviderExtended tab in treeTabs)
 				{
 					try
 					{
 						// These tabs keep the names they already have.
-						if (item == null || item.RuleParamProvider == null || item.TAG == "DetailsOnHorElements" || item.TAG == "VerHoleElements" || item.TAG == "DetailsOnStud" || item.TAG == "AdditionalDetails" || item.TAG == "HorAdditionalElements")
+						if (tab == null || tab.RuleParamProvider == null || tab.TAG == "DetailsOnHorElements" || tab.TAG == "VerHoleElements" || tab.TAG == "DetailsOnStud" || tab.TAG == "AdditionalDetails" || tab.TAG == "HorAdditionalElements")
 						{
 							continue;
 						}
-						foreach (MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.IRuleParameterExtendedProvider item2 in item.RuleParamProvider)
+						foreach (IRuleParameterExtendedProvider provider in tab.RuleParamProvider)
 						{
 							// Providers tagged "CustomDisplayName" are never renamed. They are
 							// still not checked for nested providers, because continue skips the
 							// double-tab block below.
-							if (item2.TAG == "CustomDisplayName")
+							if (provider.TAG == "CustomDisplayName")
 							{
 								continue;
 							}
 							// These three tags keep their own names but still go on to the
 							// nested-provider check below.
-							if (item2.TAG != "CustomHeaderSill" && item2.TAG != "JoinedOpeningBottomTrimmer" && item2.TAG != "JoinedTrimmerCustomType")
+							if (provider.TAG != "CustomHeaderSill" && provider.TAG != "JoinedOpeningBottomTrimmer" && provider.TAG != "JoinedTrimmerCustomType")
 							{
-								string tabName = GetTabName(Ct, item2.TAG, item2.GroupName, item2.StudsType, mt);
-								MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM noggingInfoVM;
+								string tabName = GetTabName(Ct, provider.TAG, provider.GroupName, provider.StudsType, mt);
+								NoggingInfoVM noggingInfoVM;
 								// Indexed nogging providers get an index suffix so that repeated
 								// tabs stay distinct. NoggingInfoVM uses a Roman numeral suffix
 								// that skips the first index, and NoggingBlockVm supplies its own
 								// index string.
-								if ((noggingInfoVM = item2 as MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM) == null)
+								if ((noggingInfoVM = provider as NoggingInfoVM) == null)
 								{
-									MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm noggingBlockVm;
-									if ((noggingBlockVm = item2 as MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm) != null)
+									NoggingBlockVm noggingBlockVm;
+									if ((noggingBlockVm = provider as NoggingBlockVm) != null)
 									{
-										item2.DisplayName = tabName + noggingBlockVm.GetIndexString();
+										provider.DisplayName = tabName + noggingBlockVm.GetIndexString();
 									}
 									else
 									{
-										item2.DisplayName = tabName;
+										provider.DisplayName = tabName;
 									}
 								}
 								else
 								{
-									item2.DisplayName = tabName + MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfoVM.Index);
+									provider.DisplayName = tabName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfoVM.Index);
 								}
 							}
 							// Only double-tab opening providers hold nested provider lists inside
 							// their rule parameters.
-							if (!(item2 is DoubleTabOpeningRuleParameterProviderBase))
+							if (!(provider is DoubleTabOpeningRuleParameterProviderBase))
 							{
 								continue;
 							}
 							try
 							{
-								foreach (RuleParameterExtended ruleParameter in (item2 as DoubleTabOpeningRuleParameterProviderBase).RuleParameters)
+								foreach (RuleParameterExtended ruleParameter in (provider as DoubleTabOpeningRuleParameterProviderBase).RuleParameters)
 								{
 									// Parameters whose value is not a provider collection are
 									// ignored.
-									ObservableCollectionEx<MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.IRuleParameterExtendedProvider> observableCollectionEx = ruleParameter.ValueObject as ObservableCollectionEx<MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.IRuleParameterExtendedProvider>;
-									if (observableCollectionEx == null)
+									ObservableCollectionEx<IRuleParameterExtendedProvider> nestedProviders = ruleParameter.ValueObject as ObservableCollectionEx<IRuleParameterExtendedProvider>;
+									if (nestedProviders == null)
 									{
 										continue;
 									}
-									foreach (MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.IRuleParameterExtendedProvider item3 in observableCollectionEx)
+									foreach (IRuleParameterExtendedProvider nestedProvider in nestedProviders)
 									{
 										// At this nested level only "CustomHeaderSill" and
 										// "CustomDisplayName" are exempt, so the two
 										// joined-trimmer tags do get renamed here.
-										if (item3 != null && item3.TAG != "CustomHeaderSill" && item3.TAG != "CustomDisplayName")
+										if (nestedProvider != null && nestedProvider.TAG != "CustomHeaderSill" && nestedProvider.TAG != "CustomDisplayName")
 										{
-											string tabName2 = GetTabName(Ct, item3.TAG, item3.GroupName, item3.StudsType, mt);
-											MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM noggingInfoVM2;
-											if ((noggingInfoVM2 = item3 as MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM) == null)
+											string nestedTabName = GetTabName(Ct, nestedProvider.TAG, nestedProvider.GroupName, nestedProvider.StudsType, mt);
+											NoggingInfoVM nestedNoggingInfoVM;
+											if ((nestedNoggingInfoVM = nestedProvider as NoggingInfoVM) == null)
 											{
-												MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm noggingBlockVm2;
-												if ((noggingBlockVm2 = item3 as MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm) != null)
+												NoggingBlockVm nestedNoggingBlockVm;
+												if ((nestedNoggingBlockVm = nestedProvider as NoggingBlockVm) != null)
 												{
-													item3.DisplayName = tabName2 + noggingBlockVm2.GetIndexString();
+													nestedProvider.DisplayName = nestedTabName + nestedNoggingBlockVm.GetIndexString();
 												}
 												else
 												{
-													item3.DisplayName = tabName2;
+													nestedProvider.DisplayName = nestedTabName;
 												}
 											}
 											else
 											{
-												item3.DisplayName = tabName2 + MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfoVM2.Index);
+												nestedProvider.DisplayName = nestedTabName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(nestedNoggingInfoVM.Index);
 											}
 										}
 									}
@@ -1364,7 +1365,7 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms
 		/// defaultValue, the provider's group name, when the stud type is INVALID, when the name is
 		/// null or whitespace, or when the lookup throws.
 		/// </summary>
-		private string GetTabName(MelteTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType ct, string tabTag, string defaultValue, StudType st, StructuralMaterialType mt)
+		private string GetTabName(ConfigurationType ct, string tabTag, string defaultValue, StudType st, StructuralMaterialType mt)
 		{
 			try
 			{
