@@ -20,12 +20,12 @@ public class JsonDeserializer<T>
         // failures return default.
         using (var wc = new WebClient())
         {
-            byte[] __response = wc.DownloadData(url);
+            byte[] response = wc.DownloadData(url);
             // The body is decoded as UTF-8 whatever encoding the server declares.
-            var __result = Encoding.UTF8.GetString(__response);
+            var json = Encoding.UTF8.GetString(response);
             try
             {
-                return JsonConvert.DeserializeObject<T>(__result);
+                return JsonConvert.DeserializeObject<T>(json);
             }
             catch (Exception)
             {
@@ -42,8 +42,7 @@ public class JsonDeserializer<T>
     {
         // A missing file or malformed JSON throws here, unlike DeserializeJson, which returns
         // default.
-        var __rules = JsonConvert.DeserializeObject<List<T>>(File.ReadAllText(path));
-        return __rules;
+        return JsonConvert.DeserializeObject<List<T>>(File.ReadAllText(path));
     }
     /// <summary>
     /// Deserializes a JSON file into an instance of type <typeparamref name="T" />.
@@ -52,8 +51,7 @@ public class JsonDeserializer<T>
     /// <returns>An instance of type <typeparamref name="T" />.</returns>
     public static T DeserializeJsonFromPath(string path)
     {
-        var __rules = JsonConvert.DeserializeObject<T>(File.ReadAllText(path));
-        return __rules;
+        return JsonConvert.DeserializeObject<T>(File.ReadAllText(path));
     }
     /// <summary>
     /// Deserializes a JSON string into an object of the specified type and returns it.

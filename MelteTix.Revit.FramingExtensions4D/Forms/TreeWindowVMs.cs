@@ -123,7 +123,7 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms
 
             // Runs last, so SAS and all subscriptions are in place before the first refresh inside
             // it.
-            TestInit();
+            InitTree();
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms
         /// and note positioning. Every provider placed in these collections is refreshed by
         /// SettingsChangeed.
         /// </summary>
-        private void TestInit()
+        private void InitTree()
         {
             CommonDimensioningInViewTabProvider cominViewTab = new CommonDimensioningInViewTabProvider();
             DimensioningRulesTabProvider dimRulesTab = new DimensioningRulesTabProvider();

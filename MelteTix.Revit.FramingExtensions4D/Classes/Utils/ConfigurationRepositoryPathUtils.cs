@@ -113,9 +113,7 @@ namespace MelteTix.Revit.FramingExtensions4D.Classes.Utils
             {
                 // In CLT or smart documentation mode the value read above is replaced by
                 // GetPathSettings before the sub-product folder is appended.
-                var cltXmlDataProvider = FramingConfigurationPathConfigUtils.GetPathSettings();
-
-                value = cltXmlDataProvider;
+                value = FramingConfigurationPathConfigUtils.GetPathSettings();
                 value = Path.Combine(value, AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_SubProductF51CLT", ""));
             }
             
