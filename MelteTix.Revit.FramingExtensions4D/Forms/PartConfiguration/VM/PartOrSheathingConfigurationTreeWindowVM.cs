@@ -218,7 +218,7 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             TreeNodes.Add(layoutNode);
 
             // DivisionProfile
-            var splitDivisionProfileTabProvider1 =
+            var divisionProfileTabProvider =
                 new GenericMouseMoveChangeImageTabProviderBase("DivisionProfileSingleLayerTab",
                     FramingLocalizationUtils.GetString("globalCaptionPartLayout"),
                     "pack://application:,,,/MelteTix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\SheathingLayout\\",
@@ -227,7 +227,7 @@ namespace MelteTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             string divisionProfileCaption = Localization.GetString("globalCaptionDivisionProfile");
             var divisionProfileTabProviders = new ObservableCollectionEx<ITreeViewTabProvider>
             {
-                splitDivisionProfileTabProvider1
+                divisionProfileTabProvider
             };
 
             var divisionProfileNode = new TreeViewNodeProvider(divisionProfileCaption, divisionProfileTabProviders,
